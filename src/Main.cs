@@ -12,8 +12,8 @@ public static partial class Program
     /// Splits the list, in its order, into groups of two. With an odd count the last item stands
     /// alone. An empty list gives an empty list.
     /// </summary>
-    public static global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<b>> pair<b>(global::Microsoft.FSharp.Collections.FSharpList<b> a)
+    public static global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<b>> pair<b>(global::Microsoft.FSharp.Collections.FSharpList<b> list)
     {
-    return global::Microsoft.FSharp.Collections.ListModule.ChunkBySize<b>(2, a);
+    return global::Microsoft.FSharp.Collections.ListModule.ChunkBySize<b>(2, list);
     }
 }

@@ -17,12 +17,12 @@ public static partial class Program
     }
     }
     [global::Microsoft.FSharp.Core.CompilationArgumentCounts(new []{ 1, 1, 1 })]
-    public static void swap<a>(a[] b, int x, int y)
+    public static void swap<a>(a[] ar, int x, int y)
     {
-    // The temporary keeps b[x] before it is overwritten. When x equals y the array is unchanged.
-    a i = b[x];
-    b[x] = b[y];
-    b[y] = i;
+    // The temporary keeps ar[x] before it is overwritten. When x equals y the array is unchanged.
+    a temp = ar[x];
+    ar[x] = ar[y];
+    ar[y] = temp;
     }
 
     [global::System.Serializable()]
@@ -34,7 +34,7 @@ public static partial class Program
     this.ar = ar;
     }
 
-    public override global::Microsoft.FSharp.Core.Unit Invoke(int i, b _arg1)
+    public override global::Microsoft.FSharp.Core.Unit Invoke(int i, b element)
     {
     // Fisher-Yates step: the upper bound of Next is exclusive, so j falls in [i, n-1]. Including i
     // lets an element stay put, which keeps every order equally likely. With 9 names, i=0 picks
@@ -50,16 +50,16 @@ public static partial class Program
     /// Returns a new list in random order and leaves the input list as it is. An empty list gives
     /// an empty list.
     /// </summary>
-    public static global::Microsoft.FSharp.Collections.FSharpList<b> shuffle<b>(global::Microsoft.FSharp.Collections.FSharpList<b> a)
+    public static global::Microsoft.FSharp.Collections.FSharpList<b> shuffle<b>(global::Microsoft.FSharp.Collections.FSharpList<b> list)
     {
     // The list is copied to an array so the swaps can be done in place on the copy.
-    b[] i = global::Microsoft.FSharp.Collections.SeqModule.ToArray<b>(
-    (global::System.Collections.Generic.IEnumerable<b>)((object)a));
+    b[] ar = global::Microsoft.FSharp.Collections.SeqModule.ToArray<b>(
+    (global::System.Collections.Generic.IEnumerable<b>)((object)list));
     // Visits indices in ascending order. The shuffle is only uniform because each step draws from
     // the part of the array not yet fixed.
-    global::Microsoft.FSharp.Collections.ArrayModule.IterateIndexed<b>(new global::Program.ShuffleSwapper<b>(i), i);
+    global::Microsoft.FSharp.Collections.ArrayModule.IterateIndexed<b>(new global::Program.ShuffleSwapper<b>(ar), ar);
     return global::Microsoft.FSharp.Collections.SeqModule.ToList<b>(
-    (global::System.Collections.Generic.IEnumerable<b>)((object)i));
+    (global::System.Collections.Generic.IEnumerable<b>)((object)ar));
     }
 
     [global::Microsoft.FSharp.Core.EntryPoint()]
@@ -67,12 +67,12 @@ public static partial class Program
     {
     global::Support.SharedState.Counter = 0;
     // The names are shuffled before pairing, so the pairing differs between runs.
-    global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>> a = global::Program.pair<string>(global::Program.shuffle<string>(global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("avery", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Blake", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Casey", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Drew", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Emery", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Finley", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Gray", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Harper", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Indigo", global::Microsoft.FSharp.Collections.FSharpList<string>.Empty)))))))))));
+    global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>> groups = global::Program.pair<string>(global::Program.shuffle<string>(global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("avery", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Blake", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Casey", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Drew", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Emery", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Finley", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Gray", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Harper", global::Microsoft.FSharp.Collections.FSharpList<string>.Cons("Indigo", global::Microsoft.FSharp.Collections.FSharpList<string>.Empty)))))))))));
     global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>>, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>>> a3 = 
     new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>>, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>>>("%A");
     // %A prints the nested lists in F# structured form, one line for the whole result.
     global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Collections.FSharpList<string>>, global::Microsoft.FSharp.Core.Unit>>(
-    global::System.Console.Out, a3).Invoke(a);
+    global::System.Console.Out, a3).Invoke(groups);
     return 0;
     }
 }
