@@ -39,8 +39,7 @@ public static partial class Program
     // Fisher-Yates step: the upper bound of Next is exclusive, so j falls in [i, n-1]. Including i
     // lets an element stay put, which keeps every order equally likely. With 9 names, i=0 picks
     // from 0..8 and i=8 can only pick 8.
-    global::Program.swap<b>(ar, i, global::Program.SharedRandom.Next(i, global::Microsoft.FSharp.Collections.SeqModule.Length<b>((
-    (global::System.Collections.Generic.IEnumerable<b>)(object)ar))));
+    global::Program.swap<b>(ar, i, global::Program.SharedRandom.Next(i, global::Microsoft.FSharp.Collections.SeqModule.Length<b>(ar)));
     // The element argument is ignored; only the index drives the swap.
     return null;
     }
@@ -53,13 +52,11 @@ public static partial class Program
     public static global::Microsoft.FSharp.Collections.FSharpList<b> shuffle<b>(global::Microsoft.FSharp.Collections.FSharpList<b> list)
     {
     // The list is copied to an array so the swaps can be done in place on the copy.
-    b[] ar = global::Microsoft.FSharp.Collections.SeqModule.ToArray<b>(
-    (global::System.Collections.Generic.IEnumerable<b>)((object)list));
+    b[] ar = global::Microsoft.FSharp.Collections.SeqModule.ToArray<b>(list);
     // Visits indices in ascending order. The shuffle is only uniform because each step draws from
     // the part of the array not yet fixed.
     global::Microsoft.FSharp.Collections.ArrayModule.IterateIndexed<b>(new global::Program.ShuffleSwapper<b>(ar), ar);
-    return global::Microsoft.FSharp.Collections.SeqModule.ToList<b>(
-    (global::System.Collections.Generic.IEnumerable<b>)((object)ar));
+    return global::Microsoft.FSharp.Collections.SeqModule.ToList<b>(ar);
     }
 
     [global::Microsoft.FSharp.Core.EntryPoint()]
